@@ -304,9 +304,9 @@ namespace filesJoiner
                     TextReader readText = new StreamReader(nameTmp, Encoding.Default);
                     string readtxt = readText.ReadToEnd();
                     finalTxt = finalTxt + options(3) + getBody(readtxt);
-                    // Each file's style is put before the earlier ones. Styles sA then sB give
-                    // "sBsA\r\n\r\n"; a file without a style adds only "\r\n".
-                    finalStyle = getStyle(readtxt) + finalStyle + "\r\n";
+                    // Styles are appended in grid order, as the bodies are: sA then sB give
+                    // "sA\r\nsB\r\n"; a file without a style adds only "\r\n".
+                    finalStyle = finalStyle + getStyle(readtxt) + "\r\n";
                     readText.Close();
 
                 }
@@ -584,6 +584,12 @@ namespace filesJoiner
 
         }
 
+        private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // The empty new row is left out: it cannot be deleted.
+            foreach (DataGridViewRow row in dataGridView1.Rows) row.Selected = !row.IsNewRow;
+        }
+
         private void listBox1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             sortfiles();
@@ -809,6 +815,7 @@ namespace filesJoiner
             this.selectAllToolStripMenuItem.Image = global::filesJoiner.Properties.Resources.all_obj;
             this.selectAllToolStripMenuItem.Name = "selectAllToolStripMenuItem";
             resources.ApplyResources(this.selectAllToolStripMenuItem, "selectAllToolStripMenuItem");
+            this.selectAllToolStripMenuItem.Click += new System.EventHandler(this.selectAllToolStripMenuItem_Click);
             // 
             // optionsToolStripMenuItem
             // 
