@@ -95,7 +95,7 @@ namespace filesJoiner
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Options";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Options";
             this.ResumeLayout(false);
 
