@@ -332,7 +332,8 @@ namespace filesJoiner.Tests
                 f.Close();
             });
             Press("infoToolStripMenuItem");
-            Assert.Contains("Version " + Application.ProductVersion, text);
+            string version = typeof(Form1).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+            Assert.Contains("Version " + version, text);
         }
         #endregion
     }
