@@ -61,7 +61,7 @@ namespace filesJoiner.Tests
         }
 
         //------------------------------the window, started from the settings
-        private Form1 Start(string extension, string files, string folder, bool style = false, bool img = false)
+        private void Start(string extension, string files, string folder, bool style = false, bool img = false)
         {
             Settings.Default.extension = extension;
             Settings.Default.lastFiles = files;
@@ -70,7 +70,6 @@ namespace filesJoiner.Tests
             Settings.Default.img = img;
             form = new Form1();
             form.Show();
-            return form;
         }
 
         private void Press(string name)
@@ -87,10 +86,9 @@ namespace filesJoiner.Tests
                 .Where(r => r.Cells[0].Value != null).Select(r => r.Cells[0].Value.ToString()).ToArray();
         }
 
-        private string Write(string name, string text)
+        private void Write(string name, string text)
         {
             File.WriteAllText(Path.Combine(dir, name), text);
-            return Path.Combine(dir, name);
         }
 
         //------------------------------answers to the dialogs
@@ -138,7 +136,7 @@ namespace filesJoiner.Tests
 
             list.SelectedIndex = 2;
             Get<CheckBox>(form, "chkImage").Checked = true;
-            form.Dispose();
+            form.Close();
             Assert.Equal("txt", Settings.Default.extension);
             Assert.Equal("b.css,a.css,", Settings.Default.lastFiles);
             Assert.True(Settings.Default.img);
