@@ -61,13 +61,13 @@ namespace filesJoiner.Tests
         }
 
         //------------------------------the window, started from the settings
-        private void Start(string extension, string files, string folder, bool style = false, bool img = false)
+        private void Start(string extension, string files, string folder, bool style = false)
         {
             Settings.Default.extension = extension;
             Settings.Default.lastFiles = files;
             Settings.Default.folderAdress = folder;
             Settings.Default.style = style;
-            Settings.Default.img = img;
+            Settings.Default.img = false;
             form = new Form1();
             form.Show();
         }
