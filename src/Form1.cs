@@ -58,7 +58,7 @@ namespace filesJoiner
                 components.Dispose();
             }
             Settings.Default.folderAdress = statusLabel1.Text;
-            Settings.Default.extension = listBox1.SelectedItem.ToString();
+            Settings.Default.extension = Convert.ToString(listBox1.SelectedItem);
             Settings.Default.lastFiles = lastfiles();
             if (chkStyle.Checked) Settings.Default.style = true; else Settings.Default.style = false;
             if (chkImage.Checked) Settings.Default.img = true; else Settings.Default.img = false;
@@ -357,9 +357,8 @@ namespace filesJoiner
                 // text.
                 MatchCollection List = Regex.Matches(con, @"<(body|BODY|Body)(\s|.)*>(\s|.)*</(body|BODY|Body)>");
                 output = List[0].Value;
-                // .* does not cross a line end; it removes from <body to the last '>' on that
-                // line.
-                output = Regex.Replace(output, "<(body|BODY|Body).*>", "");
+                // [^>]* stops at the tag's own '>', so content on the tag's line stays.
+                output = Regex.Replace(output, "<(body|BODY|Body)[^>]*>", "");
                 output = Regex.Replace(output, "</(body|BODY|Body)>", "");
 
             }
@@ -376,7 +375,7 @@ namespace filesJoiner
                 // Only the first style block is taken; with none, "" is returned.
                 MatchCollection List = Regex.Matches(con, @"<(style|STYLE|Style)(.*)?>(.|\s|\n)*?<\/(style|STYLE|Style)>");
                 output = List[0].Value;
-                output = Regex.Replace(output, @"<(style|STYLE|Style)(.)*>", "");
+                output = Regex.Replace(output, @"<(style|STYLE|Style)[^>]*>", "");
                 output = Regex.Replace(output, @"<\/(style|STYLE|Style)>", "");
 
             }
@@ -390,9 +389,8 @@ namespace filesJoiner
             string output = "";
             try
             {
-                // Only tags ending in "/>" are removed. .* stays on one line and is greedy, so it
-                // removes from the first <img to the last "/>" on that line.
-                output = Regex.Replace(con, @"<(img|IMG|Img)(.*)?/>", "");
+                // Each tag is removed up to its own '>', with or without the closing slash.
+                output = Regex.Replace(con, @"<(img|IMG|Img)[^>]*>", "");
 
             }
             catch { }
@@ -418,7 +416,7 @@ namespace filesJoiner
             bool last = false;
 
             // Index 0 takes both .htm and .html; other entries use the list text as the extension.
-            if (listBox1.SelectedIndex == 0) ext = ".htm[l]*$"; else ext = "." + listBox1.SelectedItem.ToString() + "$";
+            if (listBox1.SelectedIndex == 0) ext = "\\.htm[l]*$"; else ext = "\\." + Convert.ToString(listBox1.SelectedItem) + "$";
             DialogResult result = folderDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
@@ -434,15 +432,16 @@ namespace filesJoiner
                     if (Regex.IsMatch(lastName, ext))
                     {
 
-                        // The grid is cleared only at the first match, so a folder without matches
-                        // keeps the old list while the label already shows the new folder.
+                        // The grid is cleared at the first match, or below when nothing matched,
+                        // so it never keeps the last folder's list.
                         if (!last) { dataGridView1.Rows.Clear(); }
                         dataGridView1.Rows.Add(fi.Name);
                         last = true;
 
                     }
                 }
-                if (!last) MessageBox.Show("There is no (" + listBox1.SelectedItem.ToString() + ") files in this folder!!    ", "Files Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                if (!last) dataGridView1.Rows.Clear();
+                if (!last) MessageBox.Show("There is no (" + Convert.ToString(listBox1.SelectedItem) + ") files in this folder!!    ", "Files Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -498,7 +497,7 @@ namespace filesJoiner
                 if (chkImage.Checked) Images = "1"; else Images = "0";
                 // Five lines in this order: extension, file list, folder, style flag, image flag.
                 // openFormationToolStripMenuItem_Click reads them back in the same order.
-                saveStr = listBox1.SelectedItem.ToString() + "\r\n" + lastfiles() + "\r\n" + statusLabel1.Text + "\r\n" + Style + "\r\n" + Images;
+                saveStr = Convert.ToString(listBox1.SelectedItem) + "\r\n" + lastfiles() + "\r\n" + statusLabel1.Text + "\r\n" + Style + "\r\n" + Images;
 
                 saveFD.Title = "Saving NFJ";
                 saveFD.FileName = "";
@@ -516,7 +515,10 @@ namespace filesJoiner
                 }
 
             }
-            catch { }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "Saving NFJ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         #endregion
@@ -631,7 +633,8 @@ namespace filesJoiner
                 readF.Close();
 
                 listBox1.SelectedItem = retF[0];
-                setLastFiles(retF[1]);
+                // The added comma keeps an empty list line from loading the list kept in settings.
+                setLastFiles(retF[1] + ",");
                 // This only enables the HTML options; it never disables them.
                 if (retF[0] == "html/htm") groupBox1.Enabled = true;
                 statusLabel1.Text = retF[2];

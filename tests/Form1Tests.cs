@@ -140,6 +140,12 @@ namespace filesJoiner.Tests
             Assert.Equal("txt", Settings.Default.extension);
             Assert.Equal("b.css,a.css,", Settings.Default.lastFiles);
             Assert.True(Settings.Default.img);
+
+            // A window with no entry chosen still closes and saves.
+            Start("", "a.txt,", dir);
+            form.Close();
+            Assert.Equal("", Settings.Default.extension);
+            Assert.Equal("a.txt,", Settings.Default.lastFiles);
         }
 
         [Fact]
@@ -178,7 +184,10 @@ namespace filesJoiner.Tests
             list.SelectedIndex = 2;
             AnswerFolder(empty);
             Press("viewFolderButton");
-            Assert.Equal(new[] { "There is no (txt) files in this folder!!" }, messages);
+            list.SelectedIndex = -1;
+            AnswerFolder(dir);
+            Press("viewFolderButton");
+            Assert.Equal(new[] { "There is no (txt) files in this folder!!", "There is no () files in this folder!!" }, messages);
         }
         #endregion
 
@@ -243,17 +252,17 @@ namespace filesJoiner.Tests
         [Fact]
         public void HtmlJoin_PutsStylesAndBodiesInGridOrder_BetweenHeadAndTail()
         {
-            Write("a.html", "<html><head>\n<style>\np{a}\n</style>\n</head>\n<body class=x>\nA <img src=i />\n</body></html>");
-            Write("b.html", "<style type=t>\np{b}\n</style>\n<BODY>\nB\n</BODY>");
+            Write("a.html", "<html><head>\n<style>\np{a}\n</style>\n</head>\n<body class=x>\nA <img src=i/>, <img src=j>.<Img src=k />\n</body></html>");
+            Write("b.html", "<style type=t>p{b}</style><BODY>B</BODY>");
             Settings.Default.options3 = "<hr>";
             Settings.Default.options4 = "<head>[style]</head><body>";
             Settings.Default.options5 = "</body>";
             Start("html/htm", "a.html,b.html,", dir, style: true);
-            Assert.Equal("<head><style>\np{a}\n\r\n\np{b}\n\r\n</style></head><body><hr>\nA \n<hr>\nB\n</body>", Join("out.html"));
+            Assert.Equal("<head><style>\np{a}\n\r\np{b}\r\n</style></head><body><hr>\nA , .\n<hr>B</body>", Join("out.html"));
 
             Get<CheckBox>(form, "chkStyle").Checked = false;
             Get<CheckBox>(form, "chkImage").Checked = true;
-            Assert.Equal("<head></head><body><hr>\nA <img src=i />\n<hr>\nB\n</body>", Join("out2.html"));
+            Assert.Equal("<head></head><body><hr>\nA <img src=i/>, <img src=j>.<Img src=k />\n<hr>B</body>", Join("out2.html"));
         }
 
         [Fact]
