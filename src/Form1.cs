@@ -113,14 +113,13 @@ namespace filesJoiner
         {
             try
             {
-                DragDropEffects dropEffect;
                 if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
                 {
                     // Pointer off the cells while a row is held starts a drag that permits no
                     // effect, so that drag cannot move the row.
                     if (!(IsCellOrRowHeader(e.X, e.Y) || rowIndexSrc < 0))
                     {
-                        dropEffect = dataGridView1.DoDragDrop(dataGridView1.Rows[rowIndexSrc], DragDropEffects.None);
+                        dataGridView1.DoDragDrop(dataGridView1.Rows[rowIndexSrc], DragDropEffects.None);
                         return;
                     }
 
@@ -128,7 +127,7 @@ namespace filesJoiner
                     // DragSize, so a move must leave that box before a row drag begins.
                     if (dragBoxSrc != Rectangle.Empty && !dragBoxSrc.Contains(e.X, e.Y))
                     {
-                        dropEffect = dataGridView1.DoDragDrop(dataGridView1.Rows[rowIndexSrc], DragDropEffects.Move);
+                        dataGridView1.DoDragDrop(dataGridView1.Rows[rowIndexSrc], DragDropEffects.Move);
                     }
 
                 }
@@ -145,8 +144,7 @@ namespace filesJoiner
                 rowIndexSrc = dataGridView1.HitTest(e.X, e.Y).RowIndex;
                 if (rowIndexSrc != -1)
                 {
-                    Size dragSize = SystemInformation.DragSize;
-                    dragBoxSrc = new Rectangle(new Point(e.X, e.Y), dragSize);
+                    dragBoxSrc = new Rectangle(new Point(e.X, e.Y), SystemInformation.DragSize);
                 }
                 else
                     dragBoxSrc = Rectangle.Empty;
@@ -166,7 +164,6 @@ namespace filesJoiner
                 // does not reorder.
                 if (e.Effect == DragDropEffects.Move)
                 {
-                    DataGridViewRow draggedRow = e.Data.GetData(typeof(DataGridViewRow)) as DataGridViewRow;
                     MoveRow(rowIndexSrc, rowIndexTar);
                 }
             }
@@ -221,7 +218,6 @@ namespace filesJoiner
         private void dataGridView1_DragOver(object sender, DragEventArgs e)
         {
             Point clientPoint = dataGridView1.PointToClient(new Point(e.X, e.Y));
-            DataGridViewHitTestType type = dataGridView1.HitTest(clientPoint.X, clientPoint.Y).Type;
             if (IsCellOrRowHeader(clientPoint.X, clientPoint.Y))
                 e.Effect = DragDropEffects.Move;
             else
