@@ -349,10 +349,10 @@ namespace filesJoiner
             try
             {
                 // (\s|.)* crosses lines and is greedy, so the match runs from the first <body to
-                // the last </body>. With no match List[0] throws and the file adds "" to the body
-                // text.
-                MatchCollection List = Regex.Matches(con, @"<(body|BODY|Body)(\s|.)*>(\s|.)*</(body|BODY|Body)>");
-                output = List[0].Value;
+                // the last </body>. With no match matches[0] throws and the file adds "" to the
+                // body text.
+                MatchCollection matches = Regex.Matches(con, @"<(body|BODY|Body)(\s|.)*>(\s|.)*</(body|BODY|Body)>");
+                output = matches[0].Value;
                 // [^>]* stops at the tag's own '>', so content on the tag's line stays.
                 output = Regex.Replace(output, "<(body|BODY|Body)[^>]*>", "");
                 output = Regex.Replace(output, "</(body|BODY|Body)>", "");
@@ -369,8 +369,8 @@ namespace filesJoiner
             try
             {
                 // Only the first style block is taken; with none, "" is returned.
-                MatchCollection List = Regex.Matches(con, @"<(style|STYLE|Style)(.*)?>(.|\s|\n)*?<\/(style|STYLE|Style)>");
-                output = List[0].Value;
+                MatchCollection matches = Regex.Matches(con, @"<(style|STYLE|Style)(.*)?>(.|\s|\n)*?<\/(style|STYLE|Style)>");
+                output = matches[0].Value;
                 output = Regex.Replace(output, @"<(style|STYLE|Style)[^>]*>", "");
                 output = Regex.Replace(output, @"<\/(style|STYLE|Style)>", "");
 
