@@ -620,7 +620,7 @@ namespace filesJoiner
             if (openFD.ShowDialog() != DialogResult.Cancel)
             {
                 TextReader readF = new StreamReader(openFD.FileName);
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < retF.Length; i++)
                 {
                     // ReadLine gives null past the end, so a short file leaves later fields null.
                     retF[i] = readF.ReadLine();
